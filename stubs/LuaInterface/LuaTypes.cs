@@ -1,5 +1,5 @@
 // A small working replacement for the Lua binding runtime (LuaInterface), written from its callers
-// in this project: Lua values held from C#.
+// in this project: Lua values held from C#, and the small types the wrappers name.
 using System;
 using KeraLua;
 
