@@ -51,7 +51,7 @@ public class FileLoader
 		IEnumerator routine = Download(url, savePath, onDone, userData, onProgress, onError, timeout);
 		while (routine.MoveNext())
 		{
-			((IAsyncResult)routine.Current).AsyncWaitHandle.WaitOne();
+			((IAsyncResult)routine.Current).AsyncWaitHandle.WaitOne(1);
 		}
 	}
 
@@ -139,6 +139,7 @@ public class FileLoader
 		response.EnsureSuccessStatusCode();
 		Interlocked.Exchange(ref progress[1], response.Content.Headers.ContentLength ?? 0);
 		using Stream body = await response.Content.ReadAsStreamAsync(cancel.Token);
+		Directory.CreateDirectory(Path.GetDirectoryName(path));
 		using FileStream file = File.Create(path);
 		byte[] buffer = new byte[81920];
 		int read;

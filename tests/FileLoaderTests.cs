@@ -69,8 +69,11 @@ public class FileLoaderTests : IDisposable
 			byte[] body;
 			if (files.TryGetValue(context.Request.Url.AbsolutePath, out body))
 			{
+				// Half the body, then the rest a moment later, so that a download is seen under way.
 				context.Response.ContentLength64 = body.Length;
-				await context.Response.OutputStream.WriteAsync(body);
+				await context.Response.OutputStream.WriteAsync(body.AsMemory(0, body.Length / 2));
+				await Task.Delay(100);
+				await context.Response.OutputStream.WriteAsync(body.AsMemory(body.Length / 2));
 			}
 			else
 			{
@@ -94,6 +97,8 @@ public class FileLoaderTests : IDisposable
 			assert(got.u == ud and got.text == 'first text', got.text)
 			loader:LoadWWWText(mono, base .. 'b', '.txt', function(u, text) got.text = text end)
 			assert(got.text == 'second text')
+			loader:LoadWWWText(mono, base, 'a.txt', function(u, text) got.u = u end, '\255 bytes')
+			assert(got.u == '\255 bytes')
 			assert(not pcall(loader.LoadWWWText, loader, mono, base, 'none.txt'))");
 	}
 
@@ -117,8 +122,12 @@ public class FileLoaderTests : IDisposable
 			local loader, saved = FileLoader.New(dir)
 			loader:DownloadFileWithProgress(base .. 'pack.zip', 'pack.zip')
 			loader:DownloadFileWithProgress(base .. 'b.txt', 'b.txt', function(u, path) saved = path end, nil, nil, nil, 5)
-			assert(saved == dir .. '/b.txt')");
+			assert(saved == dir .. '/b.txt')
+			local fractions = {}
+			loader:DownloadFileWithProgress(base .. 'pack.zip', 'new/pack.zip', nil, nil, function(u, f) fractions[#fractions + 1] = f end)
+			assert(fractions[1] < 1 and fractions[#fractions] == 1, #fractions)");
 		Assert.Equal(files["/pack.zip"], File.ReadAllBytes(Path.Combine(folder, "pack.zip")));
+		Assert.Equal(files["/pack.zip"], File.ReadAllBytes(Path.Combine(folder, "new/pack.zip")));
 		Assert.Equal("second text", Read("b.txt"));
 	}
 

@@ -83,7 +83,8 @@ public class SceneTests
 		L.DoString(@"
 			sceneData.objType = 3
 			sceneData.objId = 1234567.5
-			assert(sceneData.objType == 3 and sceneData.objId == 1234567.5)");
+			assert(sceneData.objType == 3 and sceneData.objId == 1234567.5)
+			assert(tostring(sceneData.objType) == '3')");
 		Assert.Equal(3, data.objType);
 		Assert.Equal(1234567.5, data.objId);
 	}

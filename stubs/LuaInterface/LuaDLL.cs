@@ -18,9 +18,21 @@ namespace LuaInterface
 			Lua.FromIntPtr(L).PushBoolean(value);
 		}
 
+		/// <summary>
+		/// A whole number goes as a Lua integer, so that it reads as in Lua 5.1, which the wrappers
+		/// were made for: a byte 3 as 3, not 3.0.
+		/// </summary>
 		public static void lua_pushnumber(IntPtr L, double value)
 		{
-			Lua.FromIntPtr(L).PushNumber(value);
+			Lua lua = Lua.FromIntPtr(L);
+			if (Math.Floor(value) == value && Math.Abs(value) < long.MaxValue)
+			{
+				lua.PushInteger((long)value);
+			}
+			else
+			{
+				lua.PushNumber(value);
+			}
 		}
 
 		/// <summary>

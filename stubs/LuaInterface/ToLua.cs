@@ -67,8 +67,8 @@ namespace LuaInterface
 		}
 
 		/// <summary>
-		/// Any Lua value as C#: what Lua cannot give as a C# value (a table, a function) is held by
-		/// reference and goes back to Lua as the same value.
+		/// Any Lua value as C#, a string as its bytes: what Lua cannot give as a C# value (a table, a
+		/// function) is held by reference. Each goes back to Lua as the same value.
 		/// </summary>
 		public static object ToVarObject(IntPtr L, int pos)
 		{
@@ -83,7 +83,7 @@ namespace LuaInterface
 				case LuaType.Number:
 					return lua.IsInteger(pos) ? (object)lua.ToInteger(pos) : lua.ToNumber(pos);
 				case LuaType.String:
-					return lua.ToString(pos, false);
+					return lua.ToBuffer(pos, false);
 				default:
 					return ToObject(L, pos) ?? new LuaRef(lua, pos);
 			}
