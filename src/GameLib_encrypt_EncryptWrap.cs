@@ -12,11 +12,11 @@ public class GameLib_encrypt_EncryptWrap
 		// The base type is object, not UnityEngine.Object, so unlike the scene wrappers no __eq is
 		// registered.
 		L.BeginClass(typeof(GameLib.encrypt.Encrypt), typeof(object), null);
-		L.RegFunction("SetEncryptResKey", (LuaInterface.LuaCSFunction)GameLib_encrypt_EncryptWrap.SetEncryptResKey);
-		L.RegFunction("EncryptRes", (LuaInterface.LuaCSFunction)GameLib_encrypt_EncryptWrap.EncryptRes);
-		L.RegFunction("CheckNeedEncryptRes", (LuaInterface.LuaCSFunction)GameLib_encrypt_EncryptWrap.CheckNeedEncryptRes);
-		L.RegFunction("New", (LuaInterface.LuaCSFunction)GameLib_encrypt_EncryptWrap._CreateGameLib_encrypt_Encrypt);
-		L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
+		L.RegFunction("SetEncryptResKey", SetEncryptResKey);
+		L.RegFunction("EncryptRes", EncryptRes);
+		L.RegFunction("CheckNeedEncryptRes", CheckNeedEncryptRes);
+		L.RegFunction("New", _CreateGameLib_encrypt_Encrypt);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
 		L.EndClass();
 	}
 

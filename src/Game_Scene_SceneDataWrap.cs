@@ -11,10 +11,10 @@ public class Game_Scene_SceneDataWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Game.Scene.SceneData), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("__eq", (LuaInterface.LuaCSFunction)Game_Scene_SceneDataWrap.op_Equality);
-		L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
-		L.RegVar("objType", (LuaInterface.LuaCSFunction)Game_Scene_SceneDataWrap.get_objType, (LuaInterface.LuaCSFunction)Game_Scene_SceneDataWrap.set_objType);
-		L.RegVar("objId", (LuaInterface.LuaCSFunction)Game_Scene_SceneDataWrap.get_objId, (LuaInterface.LuaCSFunction)Game_Scene_SceneDataWrap.set_objId);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
+		L.RegVar("objType", get_objType, set_objType);
+		L.RegVar("objId", get_objId, set_objId);
 		L.EndClass();
 	}
 
@@ -110,7 +110,7 @@ public class Game_Scene_SceneDataWrap
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.SceneData sceneData = (Game.Scene.SceneData)obj;
 			// objId is a double, so the Lua number is stored without loss.
-			System.Double arg0 = (double)LuaInterface.LuaDLL.luaL_checknumber(L, 2);
+			System.Double arg0 = LuaInterface.LuaDLL.luaL_checknumber(L, 2);
 			sceneData.objId = arg0;
 			return 0;
 		}

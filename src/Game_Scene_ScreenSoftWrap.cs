@@ -11,19 +11,19 @@ public class Game_Scene_ScreenSoftWrap
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Game.Scene.ScreenSoft), typeof(UnityEngine.MonoBehaviour), null);
-		L.RegFunction("Init", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.Init);
-		L.RegFunction("__eq", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.op_Equality);
-		L.RegFunction("__tostring", (LuaInterface.LuaCSFunction)LuaInterface.ToLua.op_ToString);
+		L.RegFunction("Init", Init);
+		L.RegFunction("__eq", op_Equality);
+		L.RegFunction("__tostring", LuaInterface.ToLua.op_ToString);
 		// RegVar binds a getter and a setter per field: a Lua read calls get_, an assignment calls
 		// set_.
-		L.RegVar("_BloomIntensity", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__BloomIntensity, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__BloomIntensity);
-		L.RegVar("_Threshold", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Threshold, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Threshold);
-		L.RegVar("_Range", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Range, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Range);
-		L.RegVar("_Minus", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Minus, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Minus);
-		L.RegVar("_Center", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Center, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Center);
-		L.RegVar("_Smoothness", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Smoothness, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Smoothness);
-		L.RegVar("_Color", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__Color, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__Color);
-		L.RegVar("_VignetteIntensity", (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.get__VignetteIntensity, (LuaInterface.LuaCSFunction)Game_Scene_ScreenSoftWrap.set__VignetteIntensity);
+		L.RegVar("_BloomIntensity", get__BloomIntensity, set__BloomIntensity);
+		L.RegVar("_Threshold", get__Threshold, set__Threshold);
+		L.RegVar("_Range", get__Range, set__Range);
+		L.RegVar("_Minus", get__Minus, set__Minus);
+		L.RegVar("_Center", get__Center, set__Center);
+		L.RegVar("_Smoothness", get__Smoothness, set__Smoothness);
+		L.RegVar("_Color", get__Color, set__Color);
+		L.RegVar("_VignetteIntensity", get__VignetteIntensity, set__VignetteIntensity);
 		L.EndClass();
 	}
 
