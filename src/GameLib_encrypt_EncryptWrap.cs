@@ -3,10 +3,6 @@
 /// </summary>
 public class GameLib_encrypt_EncryptWrap
 {
-	public GameLib_encrypt_EncryptWrap()
-	{
-	}
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		// The base type is object, not UnityEngine.Object, so unlike the scene wrappers no __eq is

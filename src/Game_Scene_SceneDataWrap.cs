@@ -4,10 +4,6 @@
 /// </summary>
 public class Game_Scene_SceneDataWrap
 {
-	public Game_Scene_SceneDataWrap()
-	{
-	}
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Game.Scene.SceneData), typeof(UnityEngine.MonoBehaviour), null);

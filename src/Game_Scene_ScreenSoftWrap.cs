@@ -4,10 +4,6 @@
 /// </summary>
 public class Game_Scene_ScreenSoftWrap
 {
-	public Game_Scene_ScreenSoftWrap()
-	{
-	}
-
 	public static void Register(LuaInterface.LuaState L)
 	{
 		L.BeginClass(typeof(Game.Scene.ScreenSoft), typeof(UnityEngine.MonoBehaviour), null);
