@@ -46,8 +46,8 @@ public class Game_Scene_SceneDataWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.SceneData sceneData = (Game.Scene.SceneData)obj;
-			System.Byte writeBackArg0 = sceneData.objType;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			System.Byte ret = sceneData.objType;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -65,8 +65,8 @@ public class Game_Scene_SceneDataWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.SceneData sceneData = (Game.Scene.SceneData)obj;
-			System.Double writeBackArg0 = sceneData.objId;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			System.Double ret = sceneData.objId;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)

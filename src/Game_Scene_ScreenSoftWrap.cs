@@ -83,10 +83,10 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._BloomIntensity;
+			float ret = screenSoft._BloomIntensity;
 			// The float widens exactly to a Lua double, but decimals show float rounding: a stored
 			// 0.1 reads back as about 0.100000001.
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -104,8 +104,8 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._Threshold;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			float ret = screenSoft._Threshold;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -123,8 +123,8 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._Range;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			float ret = screenSoft._Range;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -142,8 +142,8 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._Minus;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			float ret = screenSoft._Minus;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -163,8 +163,8 @@ public class Game_Scene_ScreenSoftWrap
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
 			// Vector2 is a struct, so this is a copy. Changing it in Lua does not move the centre
 			// until the new value is assigned back through _Center.
-			UnityEngine.Vector2 writeBackArg0 = screenSoft._Center;
-			LuaInterface.ToLua.Push(L, writeBackArg0);
+			UnityEngine.Vector2 ret = screenSoft._Center;
+			LuaInterface.ToLua.Push(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -182,8 +182,8 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._Smoothness;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			float ret = screenSoft._Smoothness;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -203,8 +203,8 @@ public class Game_Scene_ScreenSoftWrap
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
 			// Color is a struct as well. A value read here must be assigned back through _Color
 			// for any change to take effect.
-			UnityEngine.Color writeBackArg0 = screenSoft._Color;
-			LuaInterface.ToLua.Push(L, writeBackArg0);
+			UnityEngine.Color ret = screenSoft._Color;
+			LuaInterface.ToLua.Push(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
@@ -222,8 +222,8 @@ public class Game_Scene_ScreenSoftWrap
 		{
 			obj = LuaInterface.ToLua.ToObject(L, 1);
 			Game.Scene.ScreenSoft screenSoft = (Game.Scene.ScreenSoft)obj;
-			float writeBackArg0 = screenSoft._VignetteIntensity;
-			LuaInterface.LuaDLL.lua_pushnumber(L, writeBackArg0);
+			float ret = screenSoft._VignetteIntensity;
+			LuaInterface.LuaDLL.lua_pushnumber(L, ret);
 			return 1;
 		}
 		catch (System.Exception ex)
